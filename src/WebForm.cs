@@ -116,7 +116,7 @@ namespace WindowsFormsApplication1
         protected virtual void addContent( string downloadFilePath )
         {
             // zip処理
-            using ( ZipFile zip = ZipFile.Read( _downloadFilePath, Encoding.GetEncoding("shift_jis") ) )
+            using ( ZipFile zip = ZipFile.Read( _downloadFilePath, new ReadOptions { Encoding = Encoding.GetEncoding("shift_jis") } ) )
             {
                 // Files left by an earlier download in this window are replaced instead of raising
                 // an error.
