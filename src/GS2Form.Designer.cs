@@ -319,12 +319,14 @@ namespace WindowsFormsApplication1
             this.著者追加AToolStripMenuItem.Name = "著者追加AToolStripMenuItem";
             this.著者追加AToolStripMenuItem.Size = new System.Drawing.Size(392, 28);
             this.著者追加AToolStripMenuItem.Text = "新規著者追加...(&A)";
+            this.著者追加AToolStripMenuItem.Click += new System.EventHandler(this.toolStripButtonNewAuthor_Click);
             // 
             // シリーズ追加SToolStripMenuItem
             // 
             this.シリーズ追加SToolStripMenuItem.Name = "シリーズ追加SToolStripMenuItem";
             this.シリーズ追加SToolStripMenuItem.Size = new System.Drawing.Size(392, 28);
             this.シリーズ追加SToolStripMenuItem.Text = "新規シリーズ追加...(&S)";
+            this.シリーズ追加SToolStripMenuItem.Click += new System.EventHandler(this.toolStripButtonNewSeries_Click);
             // 
             // サムネール設定TToolStripMenuItem
             // 
@@ -661,6 +663,7 @@ namespace WindowsFormsApplication1
             this._pictureBoxThumbnail.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this._pictureBoxThumbnail.TabIndex = 8;
             this._pictureBoxThumbnail.TabStop = false;
+            this._pictureBoxThumbnail.WaitOnLoad = true;
             this._pictureBoxThumbnail.DragDrop += new System.Windows.Forms.DragEventHandler(this._pictureBoxThumbnail_DragDrop);
             this._pictureBoxThumbnail.DragEnter += new System.Windows.Forms.DragEventHandler(this._pictureBoxThumbnail_DragEnter);
             // 

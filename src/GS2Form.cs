@@ -284,6 +284,7 @@ namespace WindowsFormsApplication1
                 toolStripButtonAozora.Enabled = true;
                 toolStripButtonGutenberg.Enabled = true;
                 toolStripButtonBackup.Enabled = true;
+                バックアップToolStripMenuItem.Enabled = true;
                 閉じるCToolStripMenuItem.Enabled = true;
                 ファイル履歴ToolStripMenuItem.Enabled = false;
 
@@ -804,13 +805,23 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
+        /// The picture box loads at once (WaitOnLoad): under Mono a load still running makes the next
+        /// one fail. A cover that is not there shows nothing.
+        /// </summary>
+        private void showThumbnail(String path)
+        {
+            path = path.Replace('\\', Path.DirectorySeparatorChar);
+            _pictureBoxThumbnail.ImageLocation = File.Exists(path) ? path : null;
+        }
+
+        /// <summary>
         /// Loads the selected row into the edit controls. _isEditing stays false meanwhile, so the
         /// TextChanged and SelectedIndexChanged handlers do not write the loaded values back or
         /// stamp update_date.
         /// </summary>
         private void dataGridViewContents_changeCurrentRow(int rowIndex)
         {
-            if (_dataGridViewContents.CurrentCell == null)
+            if (_dataGridViewContents.CurrentCell == null || _bookDB == null)
             {
                 return;
             }
@@ -884,13 +895,13 @@ namespace WindowsFormsApplication1
             // folder>\contents\myclip_noimage.jpg".
             if (currentRow.Cells["thumbnail_filepath"].Value != null && currentRow.Cells["thumbnail_filepath"].Value.ToString() != "")
             {
-                _pictureBoxThumbnail.ImageLocation = _bookDBDirectory + "\\" + getCurrentThumbnailFolderName(currentRow.Cells["thumbnail_filepath"].Value.ToString()) + "\\" +
-                                                        System.IO.Path.GetFileName(currentRow.Cells["thumbnail_filepath"].Value.ToString());
+                showThumbnail(_bookDBDirectory + "\\" + getCurrentThumbnailFolderName(currentRow.Cells["thumbnail_filepath"].Value.ToString()) + "\\" +
+                                                        System.IO.Path.GetFileName(currentRow.Cells["thumbnail_filepath"].Value.ToString()));
             }
             // A cover waiting in the temp folder takes precedence over the one on the card.
             if (currentRow.Cells["local_thumbnail_filepath"].Value != null && currentRow.Cells["local_thumbnail_filepath"].Value.ToString() != "")
             {
-                _pictureBoxThumbnail.ImageLocation = currentRow.Cells["local_thumbnail_filepath"].Value.ToString();
+                showThumbnail(currentRow.Cells["local_thumbnail_filepath"].Value.ToString());
             }
             if (currentRow.Cells["contents_filename"].Value == null)
             {
@@ -1010,7 +1021,7 @@ namespace WindowsFormsApplication1
                 {
                     image = new Bitmap(_pictureBoxThumbnail.Image, 200, _pictureBoxThumbnail.Image.Height * 200 / _pictureBoxThumbnail.Image.Width);
                 }
-                image.Save(localThumbnailPath);
+                image.Save(localThumbnailPath.Replace('\\', Path.DirectorySeparatorChar));
             }
             else
             {
@@ -1191,7 +1202,7 @@ namespace WindowsFormsApplication1
             String sauthorRolesStr;
             String sauthorSexsStr;
             String sauthorIDsStr;
-            if (!_bookDB.autoUpdateAuthor(contentsId, out authorsStr, out sauthorKanasStr, out sauthorRolesStr, out sauthorSexsStr, out sauthorIDsStr))
+            if (!_bookDB.autoUpdateAuthor(contentsId, out authorsStr, out sauthorKanasStr, out sauthorSexsStr, out sauthorRolesStr, out sauthorIDsStr))
             {
                 MessageBox.Show("著者追加処理中にエラーが発生したため、アプリケーションを終了します。\r\nデータベースファイルは最後の保存操作後からは更新していません。", "ガラステ2 エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 sendErrorReport(_bookDB._errorMessage + "\r\nauthorsStr : " + authorsStr + "\r\nsauthorIDsStr : " + sauthorIDsStr, "");
@@ -1281,7 +1292,7 @@ namespace WindowsFormsApplication1
                 String sauthorRolesStr;
                 String sauthorSexsStr;
                 String sauthorIDsStr;
-                if (!_bookDB.autoUpdateAuthor(contentsId, out authorsStr, out sauthorKanasStr, out sauthorRolesStr, out sauthorSexsStr, out sauthorIDsStr))
+                if (!_bookDB.autoUpdateAuthor(contentsId, out authorsStr, out sauthorKanasStr, out sauthorSexsStr, out sauthorRolesStr, out sauthorIDsStr))
                 {
                     MessageBox.Show("著者追加処理中にエラーが発生したため、アプリケーションを終了します。\r\nデータベースファイルは最後の保存操作後からは更新していません。", "ガラステ2 エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     sendErrorReport(_bookDB._errorMessage + "\r\nauthorsStr : " + authorsStr + "\r\nsauthorIDsStr : " + sauthorIDsStr, "");
@@ -1786,7 +1797,7 @@ namespace WindowsFormsApplication1
             row.Cells["local_thumbnail_filepath"].Value = filePath;
             row.Cells["thumbnail_filepath"].Value = thumbnailFilePath;
             updateDataGridViewContents(_dataGridViewContents.CurrentRow.Index, row.Cells["thumbnail_filepath"].ColumnIndex);
-            _pictureBoxThumbnail.Load(filePath);
+            _pictureBoxThumbnail.Load(filePath.Replace('\\', Path.DirectorySeparatorChar));
             setIsSaved(false);
         }
 
@@ -2091,7 +2102,7 @@ namespace WindowsFormsApplication1
                 }
                 foreach (String srcFolderPath in System.IO.Directory.GetDirectories(srcFolder))
                 {
-                    String folderName = srcFolderPath.Substring(srcFolderPath.LastIndexOf("\\") + 1);
+                    String folderName = Path.GetFileName(srcFolderPath);
                     if (!recursiveBackup(srcFolder + "\\" + folderName, destFolder + "\\" + folderName))
                     {
                         return false;
@@ -2390,7 +2401,7 @@ namespace WindowsFormsApplication1
                     if (dr == DialogResult.OK)
                     {
                         // Written only on OK. Cancel leaves the cover unchanged.
-                        resize_Image.Save(thumbnailPath, ImageFormat.Jpeg);
+                        resize_Image.Save(thumbnailPath.Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
                         changeThumbnail(thumbnailPath);
                     }
                 }

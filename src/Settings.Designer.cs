@@ -220,23 +220,25 @@ namespace WindowsFormsApplication1 {
         // デフォルトコンストラクタ(Defaultに初期値が無い場合の初期値)
         public Settings()
         {
-            if (this["_sameThumbnailFilename"] == null)
+            // 値型の設定は未保存でもnullにならないので、文字列の設定がnullかどうかで初回起動を見分ける
+            bool firstStart = this["_fileHistory1"] == null;
+            if (firstStart)
             {
                 this._sameThumbnailFilename = true;
             }
-            if(this["_fontColor"] == null)
+            if(firstStart)
             {
                 this._fontColor = System.Drawing.Color.Black;
             }
-            if(this["_bkColor"] == null)
+            if(firstStart)
             {
                 this._bkColor = System.Drawing.Color.White;
             }
-            if(this["_width"] == null)
+            if(firstStart)
             {
                 this._width = 150;
             }
-            if(this["_height"] == null)
+            if(firstStart)
             {
                 this._height = 200;
             }
@@ -244,11 +246,11 @@ namespace WindowsFormsApplication1 {
             {
                 this._fontName = "MS UI Gothic";
             }
-            if(this["_fontSize"] == null)
+            if(firstStart)
             {
                 this._fontSize = 14;
             }
-            if (this["_noProxy"] == null)
+            if (firstStart)
             {
             	this._noProxy = true;
             }
@@ -284,7 +286,7 @@ namespace WindowsFormsApplication1 {
             {
             	this._autoOpen = false;
             }
-            if (this["_maxWaitTime"] == null)
+            if (firstStart)
 			{
 				this._maxWaitTime = 30;
             }
