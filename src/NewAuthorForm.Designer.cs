@@ -19,8 +19,8 @@ namespace WindowsFormsApplication1
         {
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this._textBoxAuthor = new System.Windows.Forms.TextBox();
-            this._textBoxAuthorKana = new System.Windows.Forms.TextBox();
+            this._textBoxName = new System.Windows.Forms.TextBox();
+            this._textBoxKana = new System.Windows.Forms.TextBox();
             this._buttonOK = new System.Windows.Forms.Button();
             this._buttonCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -39,19 +39,19 @@ namespace WindowsFormsApplication1
             this.label2.Name = "label2";
             this.label2.Text = "著者名カナ";
             // 
-            // _textBoxAuthor
+            // _textBoxName
             // 
-            this._textBoxAuthor.Location = new System.Drawing.Point(110, 12);
-            this._textBoxAuthor.Name = "_textBoxAuthor";
-            this._textBoxAuthor.Size = new System.Drawing.Size(260, 22);
-            this._textBoxAuthor.TabIndex = 0;
+            this._textBoxName.Location = new System.Drawing.Point(110, 12);
+            this._textBoxName.Name = "_textBoxName";
+            this._textBoxName.Size = new System.Drawing.Size(260, 22);
+            this._textBoxName.TabIndex = 0;
             // 
-            // _textBoxAuthorKana
+            // _textBoxKana
             // 
-            this._textBoxAuthorKana.Location = new System.Drawing.Point(110, 45);
-            this._textBoxAuthorKana.Name = "_textBoxAuthorKana";
-            this._textBoxAuthorKana.Size = new System.Drawing.Size(260, 22);
-            this._textBoxAuthorKana.TabIndex = 1;
+            this._textBoxKana.Location = new System.Drawing.Point(110, 45);
+            this._textBoxKana.Name = "_textBoxKana";
+            this._textBoxKana.Size = new System.Drawing.Size(260, 22);
+            this._textBoxKana.TabIndex = 1;
             // 
             // _buttonOK
             // 
@@ -79,8 +79,8 @@ namespace WindowsFormsApplication1
             this.ClientSize = new System.Drawing.Size(384, 122);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label2);
-            this.Controls.Add(this._textBoxAuthor);
-            this.Controls.Add(this._textBoxAuthorKana);
+            this.Controls.Add(this._textBoxName);
+            this.Controls.Add(this._textBoxKana);
             this.Controls.Add(this._buttonOK);
             this.Controls.Add(this._buttonCancel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -97,8 +97,8 @@ namespace WindowsFormsApplication1
 
         protected System.Windows.Forms.Label label1;
         protected System.Windows.Forms.Label label2;
-        protected System.Windows.Forms.TextBox _textBoxAuthor;
-        private System.Windows.Forms.TextBox _textBoxAuthorKana;
+        protected System.Windows.Forms.TextBox _textBoxName;
+        private System.Windows.Forms.TextBox _textBoxKana;
         private System.Windows.Forms.Button _buttonOK;
         private System.Windows.Forms.Button _buttonCancel;
     }

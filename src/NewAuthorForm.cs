@@ -16,7 +16,7 @@ namespace WindowsFormsApplication1
             InitializeComponent();
             _GS2Form = gs2form;
             _authorID = author_id;
-            _textBoxAuthor.Text = newAuthorName;
+            _textBoxName.Text = newAuthorName;
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace WindowsFormsApplication1
 
         private void _buttonOK_Click(object sender, EventArgs e)
         {
-            addToDB(_textBoxAuthor.Text, _textBoxAuthorKana.Text);
+            addToDB(_textBoxName.Text, _textBoxKana.Text);
         }
     }
 }

@@ -11,8 +11,7 @@ CREATE TABLE mst_contents (
     page_count INTEGER, synchronized INTEGER, protected INTEGER);
 CREATE TABLE mst_author (author_id TEXT PRIMARY KEY, author TEXT, author_kana TEXT, author_sex TEXT);
 CREATE TABLE mst_series (series_id TEXT PRIMARY KEY, series TEXT, series_kana TEXT);
-CREATE TABLE tbl_contents_author (contents_id TEXT, author_id TEXT, author_role TEXT,
-    PRIMARY KEY (contents_id, author_id));
+CREATE TABLE tbl_contents_author (contents_id TEXT, author_id TEXT, author_role TEXT);
 
 INSERT INTO mst_author VALUES ('A0001', '宮野一郎', 'ミヤノイチロウ', 'x');
 INSERT INTO mst_author VALUES ('A0002', '川上花子', 'カワカミハナコ', 'x');

@@ -31,6 +31,11 @@ sealed class Session : IDisposable
 
     public Session(bool open = true, Action<Settings> settings = null)
     {
+        // Under Mono a dialog left to the finalizer can post a quit that ends the next modal loop
+        // at once; collecting and draining the queue here keeps one test's dialogs from another's.
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+        Application.DoEvents();
         Dir = Path.Combine(Path.GetTempPath(), "gs2test-" + Guid.NewGuid().ToString("N"));
         Card = Path.Combine(Dir, "card");
         Db = Path.Combine(Card, "SND", "0001", "books.db");
@@ -46,7 +51,10 @@ sealed class Session : IDisposable
             saved.Save();
         }
         Form = new GS2Form();
-        Form.Show();
+        if (!Form._settings._persistent)
+        {
+            Form.Show();
+        }
         if (open)
         {
             Call("openDBFile", Db);
@@ -71,6 +79,7 @@ sealed class Session : IDisposable
                 continue;
             }
             Dialogs.Add(f.GetType().Name + ":" + f.Text);
+            Control[] report = f.Controls.Find("_textBoxReport", true); if (report.Length > 0) File.AppendAllText("/tmp/report.txt", report[0].Text + "\n-----\n");
             if (_answers.Count == 0)
             {
                 f.DialogResult = DialogResult.Cancel;
@@ -79,7 +88,8 @@ sealed class Session : IDisposable
             Action<Form> a = _answers.Dequeue();
             if (a != null)
             {
-                a(f);
+                // Posted, so that a dialog which the answer opens in turn is answered by a later tick.
+                f.BeginInvoke(a, f);
             }
         }
     }
@@ -120,6 +130,7 @@ sealed class Session : IDisposable
         object item = Get<object>(name);
         if (item is ToolStripItem)
         {
+            Assert.True(((ToolStripItem)item).Enabled, name + " is not enabled");
             ((ToolStripItem)item).PerformClick();
         }
         else
@@ -143,7 +154,6 @@ sealed class Session : IDisposable
             if (row.Cells["contents_id"].Value.ToString() == contentsId)
             {
                 Contents.CurrentCell = row.Cells["title"];
-                Call("dataGridViewContents_changeCurrentRow", row.Index);
                 return;
             }
         }
@@ -157,38 +167,39 @@ sealed class Session : IDisposable
     public string Query(string sql, params object[] args)
     {
         object bookDB = Get<object>("_bookDB");
-        SQLiteConnection connection = bookDB != null
-            ? (SQLiteConnection)bookDB.GetType().GetField("_connection", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bookDB)
-            : new SQLiteConnection("Data Source=" + Db);
         if (bookDB == null)
         {
+            return QueryFile(Db, sql, args);
+        }
+        return read((SQLiteConnection)bookDB.GetType().GetField("_connection", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bookDB), sql, args);
+    }
+
+    public static string QueryFile(string file, string sql, params object[] args)
+    {
+        using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + file))
+        {
             connection.Open();
+            return read(connection, sql, args);
         }
-        try
+    }
+
+    static string read(SQLiteConnection connection, string sql, object[] args)
+    {
+        using (SQLiteCommand command = new SQLiteCommand(sql, connection))
         {
-            using (SQLiteCommand command = new SQLiteCommand(sql, connection))
+            for (int i = 0; i < args.Length; i++)
             {
-                for (int i = 0; i < args.Length; i++)
-                {
-                    command.Parameters.AddWithValue("@p" + i, args[i]);
-                }
-                List<string> values = new List<string>();
-                using (SQLiteDataReader reader = command.ExecuteReader())
-                {
-                    while (reader.Read())
-                    {
-                        values.Add(reader[0].ToString());
-                    }
-                }
-                return string.Join("|", values);
+                command.Parameters.AddWithValue("@p" + i, args[i]);
             }
-        }
-        finally
-        {
-            if (bookDB == null)
+            List<string> values = new List<string>();
+            using (SQLiteDataReader reader = command.ExecuteReader())
             {
-                connection.Close();
+                while (reader.Read())
+                {
+                    values.Add(reader[0].ToString());
+                }
             }
+            return string.Join("|", values);
         }
     }
 

@@ -1,0 +1,67 @@
+using System.IO;
+using System.Windows.Forms;
+using WindowsFormsApplication1;
+using Xunit;
+
+public class ContentsTests
+{
+    static DragEventArgs drop(string path)
+    {
+        return new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+    }
+
+    [Fact]
+    public void ADroppedBookFileIsAddedAndTheSameNameTwiceIsRefused()
+    {
+        using (Session s = new Session())
+        {
+            string book = Path.Combine(s.Dir, "manual.pdf");
+            File.Copy(Path.Combine(Session.Root, "stubs", "card", "SND", "0001", "myclip", "sample.pdf"), book);
+            s.Call("_dataGridViewContents_DragDrop", s.Contents, drop(book));
+            string id = s.Query("select contents_id from mst_contents where contents_filename = @p0", "manual.pdf");
+            Assert.StartsWith("GS2C_", id);
+            Assert.Equal("application/pdf|/sdcard/SND/0001/myclip/manual.pdf", s.Query("select mime_type || '|' || contents_filepath from mst_contents where contents_id = @p0", id));
+            Assert.True(File.Exists(Path.Combine(GS2Form._tempLocalAddedFilesDir, "manual.pdf")));
+            Assert.Equal(5, s.Contents.Rows.Count);
+            Assert.Equal(id, s.Get<Label>("_labelID").Text);
+
+            s.Answer(Session.Result(DialogResult.OK));
+            Assert.Equal(-1, s.Call("addContentFile", Path.Combine(s.Card, "SND", "0001", "myclip", "sample.txt")));
+            Assert.Equal("MessageBoxForm:GS2コンテンツ追加エラー", s.Dialogs[0]);
+            Assert.Equal(5, s.Contents.Rows.Count);
+            Assert.Equal("1", s.Query("select count(*) from mst_contents where contents_filename = @p0", "sample.txt"));
+        }
+    }
+
+    [Fact]
+    public void DeletingFromTheMenuAsksAndRemovesTheBookAndItsLinks()
+    {
+        using (Session s = new Session())
+        {
+            s.Select("C0002");
+            string shown = null;
+            s.Answer(f => { shown = f.Controls.Find("_labelContents", true)[0].Text; f.DialogResult = DialogResult.OK; });
+            s.Click("選択コンテンツ削除XToolStripMenuItem");
+            Assert.Equal("ConfirmDeleteForm:コンテンツ削除の確認", s.Dialogs[0]);
+            Assert.Equal("タイトル：使い方の手引き\r\n著者：宮野一郎,川上花子\r\nファイル：sample.pdf", shown);
+            Assert.Equal("0", s.Query("select count(*) from mst_contents where contents_id = @p0", "C0002"));
+            Assert.Equal("0", s.Query("select count(*) from tbl_contents_author where contents_id = @p0", "C0002"));
+            Assert.Equal(3, s.Contents.Rows.Count);
+        }
+    }
+
+    [Fact]
+    public void DeleteKeyCancelledKeepsTheBook()
+    {
+        using (Session s = new Session())
+        {
+            s.Answer(Session.Result(DialogResult.Cancel));
+            DataGridViewRowCancelEventArgs e = new DataGridViewRowCancelEventArgs(s.Contents.Rows[0]);
+            s.Call("_dataGridViewContents_UserDeletingRow", s.Contents, e);
+            Assert.True(e.Cancel);
+            Assert.Equal("ConfirmDeleteForm:コンテンツ削除の確認", s.Dialogs[0]);
+            Assert.Equal("2", s.Query("select count(*) from tbl_contents_author where contents_id = @p0", "C0002"));
+            Assert.Equal("4", s.Query("select count(*) from mst_contents"));
+        }
+    }
+}

@@ -1,0 +1,94 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using WindowsFormsApplication1;
+using Xunit;
+
+public class CoverTests
+{
+    static Size sizeOf(string path)
+    {
+        using (Image image = Image.FromFile(path))
+        {
+            return image.Size;
+        }
+    }
+
+    [Fact]
+    public void ADroppedImageBecomesTheCoverScaledTo200()
+    {
+        using (Session s = new Session())
+        {
+            string png = Path.Combine(s.Dir, "cover.png");
+            using (Bitmap bitmap = new Bitmap(400, 600))
+            {
+                bitmap.Save(png, ImageFormat.Png);
+            }
+            s.Select("C0001");
+            s.Call("_pictureBoxThumbnail_DragDrop", s.Get<PictureBox>("_pictureBoxThumbnail"),
+                   new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { png }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            Assert.Equal("/sdcard/SND/0001/covers/sample.png", s.Query("select thumbnail_filepath from mst_contents where contents_id = @p0", "C0001"));
+            Assert.Equal(new Size(133, 200), sizeOf(Path.Combine(GS2Form._tempLocalAddedFilesDir, "cover.png")));
+
+            s.Select("C0002");
+            s.Select("C0001");
+            Assert.Equal(new Size(133, 200), s.Get<PictureBox>("_pictureBoxThumbnail").Image.Size);
+        }
+    }
+
+    [Fact]
+    public void TheCoverMakerDrawsAFirstStartSizedJpegThatBecomesTheCover()
+    {
+        using (Session s = new Session())
+        {
+            s.Select("C0001");
+            s.Answer(f => ((Button)f.AcceptButton).PerformClick());
+            s.Click("_buttonMakeThumb");
+            Assert.Equal("MakeThumbnailForm:タイトルからサムネール画像を作成", s.Dialogs[0]);
+            string jpeg = Path.Combine(GS2Form._tempLocalAddedFilesDir, "sample.jpg");
+            Assert.Equal(new Size(150, 200), sizeOf(jpeg));
+            using (Bitmap image = new Bitmap(jpeg))
+            {
+                Assert.True(image.GetPixel(2, 2).R > 240);
+            }
+            Assert.Equal("/sdcard/SND/0001/covers/sample.jpg", s.Query("select thumbnail_filepath from mst_contents where contents_id = @p0", "C0001"));
+            Assert.Equal(new Size(150, 200), s.Get<PictureBox>("_pictureBoxThumbnail").Image.Size);
+        }
+    }
+
+    [Fact]
+    public void APdfCoverComesFromGhostscriptAfterThePreview()
+    {
+        using (Session s = new Session(true, st => st._gsFolder = Path.Combine(Session.Root, "stubs", "gs")))
+        {
+            s.Select("C0002");
+            Size shown = Size.Empty;
+            s.Answer(f => { shown = ((PictureBox)f.Controls.Find("_pictureBoxThumbnail", true)[0]).Image.Size; f.DialogResult = DialogResult.OK; });
+            s.Click("pDFからサムネール画像を作成PToolStripMenuItem");
+            Assert.Equal("PdfThumbnailForm:PDFからサムネール画像を作成", s.Dialogs[0]);
+            Assert.Equal(new Size(150, 200), shown);
+            Assert.Equal(new Size(150, 200), sizeOf(Path.Combine(GS2Form._tempLocalAddedFilesDir, "sample.jpg")));
+            Assert.Equal("/sdcard/SND/0001/covers/sample.jpg", s.Query("select thumbnail_filepath from mst_contents where contents_id = @p0", "C0002"));
+        }
+    }
+
+    [Fact]
+    public void NoGhostscriptFolderWarnsAndCancelKeepsTheCover()
+    {
+        using (Session s = new Session())
+        {
+            s.Select("C0002");
+            s.Answer(Session.Result(DialogResult.OK));
+            s.Click("_buttonMakeThumbFromPDF");
+            Assert.Equal(new[] { "MessageBoxForm:ガラステ2" }, s.Dialogs);
+
+            s.Form._settings._gsFolder = Path.Combine(Session.Root, "stubs", "gs");
+            s.Answer(Session.Result(DialogResult.Cancel));
+            s.Click("_buttonMakeThumbFromPDF");
+            Assert.Equal("PdfThumbnailForm:PDFからサムネール画像を作成", s.Dialogs[1]);
+            Assert.Equal("/sdcard/SND/0001/contents/myclip_noimage.jpg", s.Query("select thumbnail_filepath from mst_contents where contents_id = @p0", "C0002"));
+            Assert.False(File.Exists(Path.Combine(GS2Form._tempLocalAddedFilesDir, "sample.jpg")));
+        }
+    }
+}
