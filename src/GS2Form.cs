@@ -1156,7 +1156,6 @@ namespace WindowsFormsApplication1
             if (_isEditing)
             {
                 setSeries(_comboBoxSeries.Text);
-                _isEditing = false;
             }
         }
 

@@ -56,6 +56,8 @@ namespace WindowsFormsApplication1
 
         private void updatePreview(object sender, EventArgs e)
         {
+            _buttonBkColor.ForeColor = _buttonFontColor.BackColor;
+            _buttonFontColor.ForeColor = _buttonBkColor.BackColor;
             _pictureBoxPreview.Image = makeImage();
         }
 

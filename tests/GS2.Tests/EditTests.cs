@@ -24,7 +24,7 @@ public class EditTests
     }
 
     [Fact]
-    public void PickedSeriesWritesNameKanaAndId()
+    public void PickedSeriesWritesNameKanaAndIdAndEditingGoesOn()
     {
         using (Session s = new Session())
         {
@@ -32,6 +32,8 @@ public class EditTests
             ComboBox series = s.Get<ComboBox>("_comboBoxSeries");
             series.SelectedIndex = series.Items.IndexOf("星の旅");
             Assert.Equal("星の旅|ホシノタビ|S0001", s.Query("select series || '|' || series_kana || '|' || series_id from mst_contents where contents_id = @p0", "C0001"));
+            s.Get<TextBox>("_textBoxPublisher").Text = "銀河書房";
+            Assert.Equal("銀河書房", s.Query("select pubcom from mst_contents where contents_id = @p0", "C0001"));
         }
     }
 
