@@ -1955,6 +1955,28 @@ namespace WindowsFormsApplication1
             }
         }
 
+        /// <summary>
+        /// The Delete key in the list goes through UserDeletingRow here: Mono's grid removes the
+        /// selected rows without raising it, so they would leave the list and stay in the database.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Delete && _dataGridViewContents.Focused)
+            {
+                foreach (DataGridViewRow row in _dataGridViewContents.SelectedRows.Cast<DataGridViewRow>().ToList())
+                {
+                    DataGridViewRowCancelEventArgs e = new DataGridViewRowCancelEventArgs(row);
+                    _dataGridViewContents_UserDeletingRow(_dataGridViewContents, e);
+                    if (!e.Cancel)
+                    {
+                        _dataGridViewContents.Rows.Remove(row);
+                    }
+                }
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
         private void 選択コンテンツ削除XToolStripMenuItem_Click(object sender, EventArgs e)
         {
             int currentRowIndex = _dataGridViewContents.CurrentCell.RowIndex;

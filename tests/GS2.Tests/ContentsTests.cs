@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using WindowsFormsApplication1;
@@ -51,17 +52,26 @@ public class ContentsTests
     }
 
     [Fact]
-    public void DeleteKeyCancelledKeepsTheBook()
+    public void TheDeleteKeyAsksAndCancelKeepsTheBookOkDeletesIt()
     {
         using (Session s = new Session())
         {
+            s.Contents.Rows[3].Selected = true;
+            s.Contents.Focus();
+            Message key = Message.Create(s.Contents.Handle, 0x0100, (IntPtr)Keys.Delete, IntPtr.Zero);
             s.Answer(Session.Result(DialogResult.Cancel));
-            DataGridViewRowCancelEventArgs e = new DataGridViewRowCancelEventArgs(s.Contents.Rows[0]);
-            s.Call("_dataGridViewContents_UserDeletingRow", s.Contents, e);
-            Assert.True(e.Cancel);
+            Assert.True((bool)s.Call("ProcessCmdKey", key, Keys.Delete));
             Assert.Equal("ConfirmDeleteForm:コンテンツ削除の確認", s.Dialogs[0]);
-            Assert.Equal("2", s.Query("select count(*) from tbl_contents_author where contents_id = @p0", "C0002"));
-            Assert.Equal("4", s.Query("select count(*) from mst_contents"));
+            Assert.Equal(4, s.Contents.Rows.Count);
+            Assert.Equal("1", s.Query("select count(*) from mst_contents where contents_id = @p0", "C0004"));
+
+            s.Contents.Focus();
+            s.Answer(Session.Result(DialogResult.OK));
+            s.Call("ProcessCmdKey", key, Keys.Delete);
+            Assert.Equal("ConfirmDeleteForm:コンテンツ削除の確認", s.Dialogs[1]);
+            Assert.Equal(3, s.Contents.Rows.Count);
+            Assert.Equal("0", s.Query("select count(*) from mst_contents where contents_id = @p0", "C0004"));
+            Assert.Equal("0", s.Query("select count(*) from tbl_contents_author where contents_id = @p0", "C0004"));
         }
     }
 }
