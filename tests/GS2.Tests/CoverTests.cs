@@ -38,22 +38,31 @@ public class CoverTests
     }
 
     [Fact]
-    public void TheCoverMakerDrawsAFirstStartSizedJpegThatBecomesTheCover()
+    public void TheCoverMakerStartsAtTheFirstStartSizeAndItsJpegBecomesTheCover()
     {
         using (Session s = new Session())
         {
             s.Select("C0001");
-            s.Answer(f => ((Button)f.AcceptButton).PerformClick());
+            decimal shown = 0;
+            s.Answer(f =>
+            {
+                NumericUpDown width = (NumericUpDown)f.Controls.Find("_numericUpDownWidth", true)[0];
+                shown = width.Value;
+                width.Value = 120;
+                ((Button)f.AcceptButton).PerformClick();
+            });
             s.Click("_buttonMakeThumb");
             Assert.Equal("MakeThumbnailForm:タイトルからサムネール画像を作成", s.Dialogs[0]);
+            Assert.Equal(150, shown);
+            Assert.Equal(120, s.Form._settings._width);
             string jpeg = Path.Combine(GS2Form._tempLocalAddedFilesDir, "sample.jpg");
-            Assert.Equal(new Size(150, 200), sizeOf(jpeg));
+            Assert.Equal(new Size(120, 200), sizeOf(jpeg));
             using (Bitmap image = new Bitmap(jpeg))
             {
                 Assert.True(image.GetPixel(2, 2).R > 240);
             }
             Assert.Equal("/sdcard/SND/0001/covers/sample.jpg", s.Query("select thumbnail_filepath from mst_contents where contents_id = @p0", "C0001"));
-            Assert.Equal(new Size(150, 200), s.Get<PictureBox>("_pictureBoxThumbnail").Image.Size);
+            Assert.Equal(new Size(120, 200), s.Get<PictureBox>("_pictureBoxThumbnail").Image.Size);
         }
     }
 
