@@ -83,7 +83,7 @@ namespace WindowsFormsApplication1
             this._buttonBkColor.Size = new System.Drawing.Size(150, 28);
             this._buttonBkColor.TabIndex = 2;
             this._buttonBkColor.Text = "背景色...";
-            this._buttonBkColor.Click += new System.EventHandler(this._buttonBkColor_Click);
+            this._buttonBkColor.Click += new System.EventHandler(this.colorButton_Click);
             // 
             // _buttonFontColor
             // 
@@ -92,7 +92,7 @@ namespace WindowsFormsApplication1
             this._buttonFontColor.Size = new System.Drawing.Size(150, 28);
             this._buttonFontColor.TabIndex = 3;
             this._buttonFontColor.Text = "文字色...";
-            this._buttonFontColor.Click += new System.EventHandler(this._buttonFontColor_Click);
+            this._buttonFontColor.Click += new System.EventHandler(this.colorButton_Click);
             // 
             // _buttonFont
             // 

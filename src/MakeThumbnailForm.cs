@@ -61,22 +61,16 @@ namespace WindowsFormsApplication1
             _pictureBoxPreview.Image = makeImage();
         }
 
-        private void _buttonBkColor_Click(object sender, EventArgs e)
+        /// <summary>
+        /// 背景色と文字色のボタン。ボタンの背景がその色を表す。
+        /// </summary>
+        private void colorButton_Click(object sender, EventArgs e)
         {
-            _colorDialog.Color = _buttonBkColor.BackColor;
+            Button button = (Button)sender;
+            _colorDialog.Color = button.BackColor;
             if (_colorDialog.ShowDialog() == DialogResult.OK)
             {
-                _buttonBkColor.BackColor = _colorDialog.Color;
-                updatePreview(null, null);
-            }
-        }
-
-        private void _buttonFontColor_Click(object sender, EventArgs e)
-        {
-            _colorDialog.Color = _buttonFontColor.BackColor;
-            if (_colorDialog.ShowDialog() == DialogResult.OK)
-            {
-                _buttonFontColor.BackColor = _colorDialog.Color;
+                button.BackColor = _colorDialog.Color;
                 updatePreview(null, null);
             }
         }
