@@ -237,5 +237,12 @@ sealed class Session : IDisposable
         }
         Form.Dispose();
         _timer.Dispose();
+        try
+        {
+            Directory.Delete(Dir, true);
+        }
+        catch (IOException)
+        {
+        }
     }
 }
