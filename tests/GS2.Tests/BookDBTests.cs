@@ -8,7 +8,7 @@ public class BookDBTests
     static string card()
     {
         string dir = Path.Combine(Path.GetTempPath(), "gs2db-" + Guid.NewGuid().ToString("N"));
-        Session.Run("sh", Path.Combine(Session.Root, "stubs", "make-card.sh"), dir);
+        Session.MakeCard(dir);
         return Path.Combine(dir, "SND", "0001", "books.db");
     }
 

@@ -39,7 +39,7 @@ sealed class Session : IDisposable
         Dir = Path.Combine(Path.GetTempPath(), "gs2test-" + Guid.NewGuid().ToString("N"));
         Card = Path.Combine(Dir, "card");
         Db = Path.Combine(Card, "SND", "0001", "books.db");
-        Run("sh", Path.Combine(Root, "stubs", "make-card.sh"), Card);
+        MakeCard(Card);
         Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Dir, "xdg"));
         GS2Form._tempLocalAddedFilesDir = Path.Combine(Dir, "GS2Temp");
         _timer.Tick += answer;
@@ -201,6 +201,12 @@ sealed class Session : IDisposable
             }
             return string.Join("|", values);
         }
+    }
+
+    /// <summary>Lays out a fresh stand-in card in the folder, as the README says.</summary>
+    public static void MakeCard(string dir)
+    {
+        Run("sh", Path.Combine(Root, "stubs", "make-card.sh"), dir);
     }
 
     public static string Run(string file, params string[] args)
