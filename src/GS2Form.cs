@@ -1969,7 +1969,7 @@ namespace WindowsFormsApplication1
                     _dataGridViewContents_UserDeletingRow(_dataGridViewContents, e);
                     if (!e.Cancel)
                     {
-                        _dataGridViewContents.Rows.Remove(row);
+                        _dataTableContents.Rows.Remove(((DataRowView)row.DataBoundItem).Row);
                     }
                 }
                 return true;
@@ -1986,7 +1986,7 @@ namespace WindowsFormsApplication1
             {
                 String contentsID = currentRow.Cells["contents_id"].Value.ToString();
                 // The row leaves the grid before the database rows are deleted.
-                _dataGridViewContents.Rows.Remove(currentRow);
+                _dataTableContents.Rows.Remove(((DataRowView)currentRow.DataBoundItem).Row);
                 if (!_bookDB.deleteLine("mst_contents", "contents_id", contentsID))
                 {
                     MessageBox.Show("処理中にエラーが発生したため、アプリケーションを終了します。\r\nデータベースファイルは最後の保存操作後からは更新していません。", "ガラステ2 エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);

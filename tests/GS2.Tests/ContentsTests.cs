@@ -47,7 +47,8 @@ public class ContentsTests
             Assert.Equal("タイトル：使い方の手引き\r\n著者：宮野一郎,川上花子\r\nファイル：sample.pdf", shown);
             Assert.Equal("0", s.Query("select count(*) from mst_contents where contents_id = @p0", "C0002"));
             Assert.Equal("0", s.Query("select count(*) from tbl_contents_author where contents_id = @p0", "C0002"));
-            Assert.Equal(3, s.Contents.Rows.Count);
+            Assert.Equal("C0001|C0003|C0004", s.Ids);
+            Assert.Equal("C0003", s.Get<Label>("_labelID").Text);
         }
     }
 
@@ -56,22 +57,22 @@ public class ContentsTests
     {
         using (Session s = new Session())
         {
-            s.Contents.Rows[3].Selected = true;
+            s.Contents.Rows[1].Selected = true;
             s.Contents.Focus();
             Message key = Message.Create(s.Contents.Handle, 0x0100, (IntPtr)Keys.Delete, IntPtr.Zero);
             s.Answer(Session.Result(DialogResult.Cancel));
             Assert.True((bool)s.Call("ProcessCmdKey", key, Keys.Delete));
             Assert.Equal("ConfirmDeleteForm:コンテンツ削除の確認", s.Dialogs[0]);
             Assert.Equal(4, s.Contents.Rows.Count);
-            Assert.Equal("1", s.Query("select count(*) from mst_contents where contents_id = @p0", "C0004"));
+            Assert.Equal("1", s.Query("select count(*) from mst_contents where contents_id = @p0", "C0002"));
 
             s.Contents.Focus();
             s.Answer(Session.Result(DialogResult.OK));
             s.Call("ProcessCmdKey", key, Keys.Delete);
             Assert.Equal("ConfirmDeleteForm:コンテンツ削除の確認", s.Dialogs[1]);
-            Assert.Equal(3, s.Contents.Rows.Count);
-            Assert.Equal("0", s.Query("select count(*) from mst_contents where contents_id = @p0", "C0004"));
-            Assert.Equal("0", s.Query("select count(*) from tbl_contents_author where contents_id = @p0", "C0004"));
+            Assert.Equal("C0001|C0003|C0004", s.Ids);
+            Assert.Equal("0", s.Query("select count(*) from mst_contents where contents_id = @p0", "C0002"));
+            Assert.Equal("0", s.Query("select count(*) from tbl_contents_author where contents_id = @p0", "C0002"));
         }
     }
 }

@@ -146,6 +146,9 @@ sealed class Session : IDisposable
 
     public DataGridView Contents { get { return Get<DataGridView>("_dataGridViewContents"); } }
 
+    /// <summary>The ids of the books in the list, in its order, joined by "|".</summary>
+    public string Ids { get { return string.Join("|", Contents.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["contents_id"].Value)); } }
+
     /// <summary>Makes the book with this id the current row, as a click in the list does.</summary>
     public void Select(string contentsId)
     {
