@@ -407,6 +407,9 @@ namespace WindowsFormsApplication1
             _dataGridViewContents.DataSource = null;
             _dataGridViewAuthor.DataSource = null;
             _dataGridViewSeries.DataSource = null;
+            _dataTableContents.Clear();
+            _dataTableAuthor.Clear();
+            _dataTableSeries.Clear();
             _dataAdapterContents = null;
             _dataAdapterAuthor = null;
             _dataAdapterSeries = null;

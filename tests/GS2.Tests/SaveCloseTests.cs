@@ -49,6 +49,12 @@ public class SaveCloseTests
             Assert.False(File.Exists(s.Db + ".bak"));
             Assert.False(Directory.Exists(GS2Form._tempLocalAddedFilesDir));
             Assert.True(s.Get<ToolStripMenuItem>("openOToolStripMenuItem").Enabled);
+
+            s.Call("openDBFile", s.Db);
+            Assert.Equal("C0001|C0002|C0003|C0004", s.Ids);
+            Assert.Equal(3, s.Get<DataGridView>("_dataGridViewAuthor").Rows.Count);
+            Assert.Equal(1, s.Get<DataGridView>("_dataGridViewSeries").Rows.Count);
+            Assert.Equal("銀河の駅", s.Get<TextBox>("_textBoxTitle").Text);
         }
     }
 
