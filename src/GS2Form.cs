@@ -927,6 +927,7 @@ namespace WindowsFormsApplication1
             }
             else if (mimeType == "application/pdf")
             {
+                _toolStripMenuItemFindTitleAuthor.Enabled = false;
                 pDFからサムネール画像を作成PToolStripMenuItem.Enabled = true;
                 _buttonMakeThumbFromPDF.Enabled = true;
                 _buttonGuessAuthro.Enabled = false;

@@ -23,6 +23,9 @@ public class GuessTests
             Assert.Equal("月の庭", s.Query("select title from mst_contents where contents_id = @p0", "C0001"));
             string id = s.Query("select author_id from mst_author where author = @p0", "森野ゆき");
             Assert.Equal("宮野一郎,森野ゆき|A0001," + id, s.Query("select author || '|' || author_id from mst_contents where contents_id = @p0", "C0001"));
+
+            s.Select("C0002");
+            Assert.False(s.Get<ToolStripMenuItem>("_toolStripMenuItemFindTitleAuthor").Enabled);
         }
     }
 
