@@ -271,6 +271,7 @@ namespace WindowsFormsApplication1
             // 
             // バックアップToolStripMenuItem
             // 
+            this.バックアップToolStripMenuItem.Enabled = false;
             this.バックアップToolStripMenuItem.Name = "バックアップToolStripMenuItem";
             this.バックアップToolStripMenuItem.Size = new System.Drawing.Size(314, 28);
             this.バックアップToolStripMenuItem.Text = "コンテンツ一式バックアップ...(&B)";

@@ -32,10 +32,12 @@ public class BackupTests
     }
 
     [Fact]
-    public void NoBackupFolderWarnsAndTheMenuComesBackAfterCloseAndReopen()
+    public void NoBackupFolderWarnsAndTheMenuIsOnOnlyWhileACardIsOpen()
     {
-        using (Session s = new Session())
+        using (Session s = new Session(false))
         {
+            Assert.False(s.Get<ToolStripMenuItem>("バックアップToolStripMenuItem").Enabled);
+            s.Call("openDBFile", s.Db);
             s.Answer(Session.Result(DialogResult.OK));
             s.Click("バックアップToolStripMenuItem");
             Assert.Equal(new[] { "MessageBoxForm:ガラステ2" }, s.Dialogs);
