@@ -79,7 +79,6 @@ sealed class Session : IDisposable
                 continue;
             }
             Dialogs.Add(f.GetType().Name + ":" + f.Text);
-            Control[] report = f.Controls.Find("_textBoxReport", true); if (report.Length > 0) File.AppendAllText("/tmp/report.txt", report[0].Text + "\n-----\n");
             if (_answers.Count == 0)
             {
                 f.DialogResult = DialogResult.Cancel;
