@@ -1904,6 +1904,12 @@ namespace WindowsFormsApplication1
             System.Diagnostics.Process p = new System.Diagnostics.Process();
             p.StartInfo.UseShellExecute = true;
             p.StartInfo.FileName = helpPath;
+            // Elsewhere than on Windows the desktop's opener shows the page.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                p.StartInfo.FileName = "xdg-open";
+                p.StartInfo.Arguments = "\"" + helpPath.Replace('\\', '/') + "\"";
+            }
             p.Start();
         }
 
@@ -2632,6 +2638,11 @@ namespace WindowsFormsApplication1
             System.Diagnostics.Process p = new System.Diagnostics.Process();
             p.StartInfo.UseShellExecute = true;
             p.StartInfo.FileName = url;
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                p.StartInfo.FileName = "xdg-open";
+                p.StartInfo.Arguments = url;
+            }
             p.Start();
         }
     }

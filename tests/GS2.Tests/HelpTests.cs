@@ -1,38 +1,58 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
 public class HelpTests
 {
     /// <summary>
-    /// Runs the handler up to the shell. Mono 6.8 here refuses every shell open (Win32Exception from
-    /// Process.Start), even with xdg-open on PATH; where it opens, no exception comes.
+    /// Clicks the menu item with a recording xdg-open first on PATH, and returns what it was
+    /// given. The program must still be running afterwards.
     /// </summary>
-    static void handsToTheShell(Session s, string handler)
+    static string opened(Session s, string menuItem)
     {
-        Exception e = Record.Exception(() => s.Call(handler, null, EventArgs.Empty));
-        Assert.True(e == null || e.StackTrace.Contains("StartWithShellExecuteEx"), e == null ? "" : e.ToString());
+        string bin = Path.Combine(s.Dir, "bin");
+        string record = Path.Combine(s.Dir, "opened");
+        Directory.CreateDirectory(bin);
+        File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\nprintf %s \"$1\" > \"" + record + ".part\" && mv \"" + record + ".part\" \"" + record + "\"\n");
+        Session.Run("chmod", "+x", Path.Combine(bin, "xdg-open"));
+        string path = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+        try
+        {
+            s.Click(menuItem);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+        }
+        for (int i = 0; i < 100 && !File.Exists(record); i++)
+        {
+            Thread.Sleep(100);
+        }
+        Assert.True(s.Form.Visible && !s.Form.IsDisposed);
+        return File.ReadAllText(record);
     }
 
     [Fact]
-    public void TheHelpPageShipsBesideTheExecutableAndTheMenuHandsItToTheShell()
+    public void TheHelpPageShipsBesideTheExecutableAndIsHandedToTheDesktopsOpener()
     {
-        string page = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ガラステ2.html");
-        Assert.Contains("<h1>ガラステ2 の使い方</h1>", File.ReadAllText(page));
         using (Session s = new Session(false))
         {
-            handsToTheShell(s, "使い方を表示ToolStripMenuItem_Click");
+            // Under the test host the executable is the host's, not GS2.exe; the page ships beside GS2.exe.
+            Assert.Equal(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "ガラステ2.html"), opened(s, "使い方を表示ToolStripMenuItem"));
+            Assert.Contains("<h1>ガラステ2 の使い方</h1>", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ガラステ2.html")));
         }
     }
 
     [Fact]
-    public void TheLatestVersionMenuHandsThePageToTheShell()
+    public void TheLatestVersionPageIsHandedToTheDesktopsOpener()
     {
         using (Session s = new Session(false))
         {
-            handsToTheShell(s, "最新バージョンを確認NToolStripMenuItem_Click");
+            Assert.Equal("http://software.example/gs2/latest.html", opened(s, "最新バージョンを確認NToolStripMenuItem"));
         }
     }
 
