@@ -37,6 +37,20 @@ namespace WindowsFormsApplication1
             _pictureBoxThumbnail.AllowDrop = true;
         }
 
+        /// <summary>
+        /// With the persistent setting, the first show (Application.Run's) only creates the window,
+        /// so that WndProc gets the device messages while the tray icon alone shows.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (value && !IsHandleCreated && _settings._persistent)
+            {
+                CreateHandle();
+                value = false;
+            }
+            base.SetVisibleCore(value);
+        }
+
         #region メンバ変数
         DataTable _dataTableContents = new DataTable();
         DataTable _dataTableAuthor = new DataTable();
@@ -2323,6 +2337,10 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void _comboBoxMimeType_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            if (_bookDB == null)
+            {
+                return;
+            }
             String mimeType = _MimeTypeArray[_comboBoxMimeType.SelectedIndex];
             String contentsID = _labelID.Text;
             if (!_bookDB.updateContentValue(contentsID, "mime_type", mimeType))

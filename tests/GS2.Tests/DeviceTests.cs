@@ -70,15 +70,16 @@ public class DeviceTests
             Assert.Equal(FormWindowState.Minimized, s.Form.WindowState);
             Assert.False(s.Form.ShowInTaskbar);
             Assert.False(s.Form.Visible);
+            Assert.True(s.Form.IsHandleCreated);
 
             s.Call("contextMenuStripTaskTray_ItemClicked", null, new ToolStripItemClickedEventArgs(s.Get<ToolStripMenuItem>("toolStripMenuItemOpenWindow")));
             Assert.True(s.Form.Visible);
             Assert.Equal(FormWindowState.Normal, s.Form.WindowState);
 
-            FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
-            s.Call("GS2Form_FormClosing", s.Form, closing);
-            Assert.True(closing.Cancel);
+            // With no card open: Mono validates every box on the way.
+            s.Form.Close();
             Assert.False(s.Form.Visible);
+            Assert.False(s.Form.IsDisposed);
         }
     }
 }

@@ -51,10 +51,7 @@ sealed class Session : IDisposable
             saved.Save();
         }
         Form = new GS2Form();
-        if (!Form._settings._persistent)
-        {
-            Form.Show();
-        }
+        Form.Show();
         if (open)
         {
             Call("openDBFile", Db);
