@@ -518,6 +518,9 @@ namespace WindowsFormsApplication1
                 Visible = false;
                 WindowState = FormWindowState.Minimized;
             }
+            // As on exit from the tray, the icon is hidden before the end: under Mono an icon left
+            // in the tray makes the exit fail.
+            notifyIcon.Visible = e.Cancel;
         }
 
         private void saveSToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1064,6 +1067,10 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void _comboBoxKind_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            if (_bookDB == null)
+            {
+                return;
+            }
             if (_comboBoxKind.SelectedIndex != 1 && _comboBoxKind.SelectedIndex != 3 && _comboBoxKind.SelectedIndex != 5)
             {
                 e.Cancel = true;

@@ -80,6 +80,7 @@ public class DeviceTests
             s.Form.Close();
             Assert.False(s.Form.Visible);
             Assert.False(s.Form.IsDisposed);
+            Assert.True(s.Get<NotifyIcon>("notifyIcon").Visible);
         }
     }
 }

@@ -59,6 +59,18 @@ public class SaveCloseTests
     }
 
     [Fact]
+    public void ClosingTheWindowWithNoCardOpenEndsIt()
+    {
+        using (Session s = new Session(false))
+        {
+            // Mono validates every box on the way; with nothing open none may hold the close back.
+            s.Form.Close();
+            Assert.True(s.Form.IsDisposed);
+            Assert.False(s.Get<NotifyIcon>("notifyIcon").Visible);
+        }
+    }
+
+    [Fact]
     public void CancelStaysOpenAndYesSavesBeforeClosing()
     {
         using (Session s = new Session())
