@@ -413,6 +413,7 @@ namespace WindowsFormsApplication1
                 return;
             }
             _bookDB = null;
+            _isSaved = true;
             _orgBookDBFilename = null;
             _bookDBDirectory = null;
             _bookDBDrive = null;

@@ -49,6 +49,10 @@ public class SaveCloseTests
             Assert.False(File.Exists(s.Db + ".bak"));
             Assert.False(Directory.Exists(GS2Form._tempLocalAddedFilesDir));
             Assert.True(s.Get<ToolStripMenuItem>("openOToolStripMenuItem").Enabled);
+            FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            s.Call("GS2Form_FormClosing", s.Form, closing);
+            Assert.False(closing.Cancel);
+            Assert.Single(s.Dialogs);
 
             s.Call("openDBFile", s.Db);
             Assert.Equal("C0001|C0002|C0003|C0004", s.Ids);
