@@ -842,7 +842,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void dataGridViewContents_changeCurrentRow(int rowIndex)
         {
-            if (_dataGridViewContents.CurrentCell == null || _bookDB == null)
+            if (_dataGridViewContents.CurrentCell == null || _bookDB == null || rowIndex >= _dataTableContents.DefaultView.Count)
             {
                 return;
             }

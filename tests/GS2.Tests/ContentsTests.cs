@@ -39,16 +39,16 @@ public class ContentsTests
     {
         using (Session s = new Session())
         {
-            s.Select("C0002");
+            s.Select("C0003");
             string shown = null;
             s.Answer(f => { shown = f.Controls.Find("_labelContents", true)[0].Text; f.DialogResult = DialogResult.OK; });
             s.Click("選択コンテンツ削除XToolStripMenuItem");
             Assert.Equal("ConfirmDeleteForm:コンテンツ削除の確認", s.Dialogs[0]);
-            Assert.Equal("タイトル：使い方の手引き\r\n著者：宮野一郎,川上花子\r\nファイル：sample.pdf", shown);
-            Assert.Equal("0", s.Query("select count(*) from mst_contents where contents_id = @p0", "C0002"));
-            Assert.Equal("0", s.Query("select count(*) from tbl_contents_author where contents_id = @p0", "C0002"));
-            Assert.Equal("C0001|C0003|C0004", s.Ids);
-            Assert.Equal("C0003", s.Get<Label>("_labelID").Text);
+            Assert.Equal("タイトル：星の旅 第1巻\r\n著者：川上花子\r\nファイル：hoshi01.zbf", shown);
+            Assert.Equal("0", s.Query("select count(*) from mst_contents where contents_id = @p0", "C0003"));
+            Assert.Equal("0", s.Query("select count(*) from tbl_contents_author where contents_id = @p0", "C0003"));
+            Assert.Equal("C0001|C0002|C0004", s.Ids);
+            Assert.Equal("C0004", s.Get<Label>("_labelID").Text);
         }
     }
 
