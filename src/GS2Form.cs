@@ -2386,6 +2386,11 @@ namespace WindowsFormsApplication1
             String sourceFileName = _dataGridViewContents.CurrentRow.Cells["contents_filepath"].Value.ToString();
             String thumbnailPath = _tempLocalAddedFilesDir + "\\" + System.IO.Path.GetFileNameWithoutExtension(sourceFileName) + ".jpg";
             String pdfFilePath = getCurrentExistContentFilePath();
+            if (pdfFilePath == "")
+            {
+                this.Cursor = cursor;
+                return;
+            }
             String thumbnailTempPath = _tempLocalAddedFilesDir + @"\___tmp___.jpg";
 
             if (_settings._gsFolder == "") {

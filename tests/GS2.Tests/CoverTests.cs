@@ -98,6 +98,12 @@ public class CoverTests
             Assert.Equal("PdfThumbnailForm:PDFからサムネール画像を作成", s.Dialogs[1]);
             Assert.Equal("/sdcard/SND/0001/contents/myclip_noimage.jpg", s.Query("select thumbnail_filepath from mst_contents where contents_id = @p0", "C0002"));
             Assert.False(File.Exists(Path.Combine(GS2Form._tempLocalAddedFilesDir, "sample.jpg")));
+
+            File.Delete(Path.Combine(Path.GetDirectoryName(s.Db), "myclip", "sample.pdf"));
+            s.Answer(Session.Result(DialogResult.OK), Session.Result(DialogResult.OK));
+            s.Click("_buttonMakeThumbFromPDF");
+            Assert.Equal(new[] { "MessageBoxForm:ガラステ2 エラー", "ErrorReportForm:不具合、要望のご連絡" }, s.Dialogs.GetRange(2, s.Dialogs.Count - 2));
+            Assert.NotNull(s.Get<object>("_bookDB"));
         }
     }
 }
