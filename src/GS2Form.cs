@@ -572,7 +572,7 @@ namespace WindowsFormsApplication1
                         string svrThumbnailFilepath = _dataGridViewContents.Rows[i].Cells["thumbnail_filepath"].Value.ToString();
                         // The card file takes its name from thumbnail_filepath, not from the temp
                         // file. With the same-name setting, dropping "cover.png" on the book
-                        // "novel.txt" leaves "GS2Temp\cover.png" here and writes "<db
+                        // "novel.txt" leaves "GS2Temp\novel.png" here and writes "<db
                         // folder>\covers\novel.png".
                         string sdcardThumbnailFilepath = _bookDBDirectory + "\\covers\\" + System.IO.Path.GetFileName(svrThumbnailFilepath);
                         string localThumbnailFilePath = _dataGridViewContents.Rows[i].Cells["local_thumbnail_filepath"].Value.ToString();
@@ -1026,9 +1026,9 @@ namespace WindowsFormsApplication1
             }
 
             _pictureBoxThumbnail.Load(path);
-            // Named after the source file. The save step renames it to the name in
-            // thumbnail_filepath.
-            String localThumbnailPath = _tempLocalAddedFilesDir + "\\" + System.IO.Path.GetFileName(path);
+            // Named as the cover on the card, so two books whose source images share a file name
+            // keep one temp file each.
+            String localThumbnailPath = _tempLocalAddedFilesDir + "\\" + imageName;
             // Larger images are scaled so the longer side is 200 px, keeping the ratio with
             // integer division: 600×900 becomes 133×200, and 800×500 becomes 200×125. Images up to
             // 200×200 are copied as they are.

@@ -15,25 +15,35 @@ public class CoverTests
         }
     }
 
+    static void drop(Session s, string contentsId, string png, int width, int height)
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(png));
+        using (Bitmap bitmap = new Bitmap(width, height))
+        {
+            bitmap.Save(png, ImageFormat.Png);
+        }
+        s.Select(contentsId);
+        s.Call("_pictureBoxThumbnail_DragDrop", s.Get<PictureBox>("_pictureBoxThumbnail"),
+               new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { png }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+    }
+
     [Fact]
-    public void ADroppedImageBecomesTheCoverScaledTo200()
+    public void ADroppedImageBecomesTheCoverScaledTo200AndEachBookKeepsItsOwn()
     {
         using (Session s = new Session())
         {
-            string png = Path.Combine(s.Dir, "cover.png");
-            using (Bitmap bitmap = new Bitmap(400, 600))
-            {
-                bitmap.Save(png, ImageFormat.Png);
-            }
-            s.Select("C0001");
-            s.Call("_pictureBoxThumbnail_DragDrop", s.Get<PictureBox>("_pictureBoxThumbnail"),
-                   new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { png }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            drop(s, "C0001", Path.Combine(s.Dir, "a", "cover.png"), 400, 600);
             Assert.Equal("/sdcard/SND/0001/covers/sample.png", s.Query("select thumbnail_filepath from mst_contents where contents_id = @p0", "C0001"));
-            Assert.Equal(new Size(133, 200), sizeOf(Path.Combine(GS2Form._tempLocalAddedFilesDir, "cover.png")));
+            Assert.Equal(new Size(133, 200), sizeOf(Path.Combine(GS2Form._tempLocalAddedFilesDir, "sample.png")));
 
-            s.Select("C0002");
+            drop(s, "C0003", Path.Combine(s.Dir, "b", "cover.png"), 600, 300);
             s.Select("C0001");
             Assert.Equal(new Size(133, 200), s.Get<PictureBox>("_pictureBoxThumbnail").Image.Size);
+
+            s.Click("saveSToolStripMenuItem");
+            string covers = Path.Combine(Path.GetDirectoryName(s.Db), "covers");
+            Assert.Equal(new Size(133, 200), sizeOf(Path.Combine(covers, "sample.png")));
+            Assert.Equal(new Size(200, 100), sizeOf(Path.Combine(covers, "hoshi01.png")));
         }
     }
 
