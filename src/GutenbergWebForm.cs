@@ -38,6 +38,7 @@ namespace WindowsFormsApplication1 {
             filePath = filePath.Replace("<", "");
             filePath = filePath.Replace(">", "");
             filePath = filePath.Replace("|", "");
+            filePath = filePath.Replace("?", "");
             filePath = _tempDir + "\\" + filePath + ".txt";
             return filePath;
         }

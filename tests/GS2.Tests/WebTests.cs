@@ -95,11 +95,11 @@ public class WebTests
         using (GutenbergWebForm web = new GutenbergWebForm(s.Form))
         {
             s.Answer(Session.Result(DialogResult.OK));
-            navigate(web, "http://www.gutenberg.org/ebooks/12345.txt.utf8", "The Night Train", "The Night Train", "Jane Roe", "Jane Roe");
+            navigate(web, "http://www.gutenberg.org/ebooks/12345.txt.utf8", "The Night Train?", "The Night Train?", "Jane Roe", "Jane Roe");
             Assert.Equal("GET http://www.gutenberg.org/ebooks/12345.txt.utf8 HTTP/1.1", request.Result);
             Assert.Equal(new[] { "NotifyAddContentForm:コンテンツ追加" }, s.Dialogs);
             string id = s.Query("select contents_id from mst_contents where contents_filename = @p0", "The Night Train by Jane Roe.txt");
-            Assert.Equal("The Night Train|The Night Train|Jane Roe", s.Query("select title || '|' || title_kana || '|' || author from mst_contents where contents_id = @p0", id));
+            Assert.Equal("The Night Train?|The Night Train?|Jane Roe", s.Query("select title || '|' || title_kana || '|' || author from mst_contents where contents_id = @p0", id));
             Assert.StartsWith("The Night Train", File.ReadAllText(Path.Combine(GS2Form._tempLocalAddedFilesDir, "The Night Train by Jane Roe.txt")));
         }
     }
