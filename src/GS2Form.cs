@@ -2345,7 +2345,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void _comboBoxMimeType_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (_bookDB == null)
+            if (_bookDB == null || _comboBoxMimeType.SelectedIndex == -1)
             {
                 return;
             }
@@ -2439,7 +2439,7 @@ namespace WindowsFormsApplication1
                     // The intermediate file is read and then deleted, and only the scaled copy is
                     // kept.
                     FileStream fs = File.OpenRead(thumbnailTempPath);
-                    Image image = Image.FromStream(fs);
+                    Image image = new Bitmap(Image.FromStream(fs));
                     fs.Close();
                     File.Delete(thumbnailTempPath);
                     int newWidth;
