@@ -226,10 +226,9 @@ namespace WindowsFormsApplication1 {
                     SQLiteDataReader reader = command.ExecuteReader();
                     while (reader.Read())
                     {
-                        // An empty authorsStr is what marks the first entry. If the first author's
-                        // name is empty, the next one is added with no leading comma and the lists
-                        // fall out of step.
-                        if (authorsStr == "") {
+                        // An empty id list is what marks the first entry, since an author's name
+                        // may be empty but its id is not.
+                        if (authorIDsStr == "") {
                             authorsStr = reader.GetString(reader.GetOrdinal("author"));
                             authorKanasStr = reader.GetString(reader.GetOrdinal("author_kana"));
                             authorSexesStr = "x";
@@ -243,6 +242,7 @@ namespace WindowsFormsApplication1 {
                             authorIDsStr = authorIDsStr + "," + list[i];
                         }
                     }
+                    reader.Close();
                     
                 }
                 // With no links the row is still updated, and every author column becomes an empty

@@ -60,6 +60,7 @@ namespace WindowsFormsApplication1 {
 
             NotifyAddContentForm notifyAddContentForm = new NotifyAddContentForm(_title, _author);
             notifyAddContentForm.ShowDialog();
+            notifyAddContentForm.Dispose();
             this.Cursor = Cursors.Default;
         }
 
@@ -91,11 +92,11 @@ namespace WindowsFormsApplication1 {
                     _title = titleAuthor;
                     _author = "";
                 }
-                _title = Uri.UnescapeDataString(_title);
+                _title = Uri.UnescapeDataString(HttpUtility.HtmlDecode(_title));
                 // The reading fields reuse the plain text, since English titles have no separate
                 // kana.
                 _titleYomi = _title;
-                _author = Uri.UnescapeDataString(_author);
+                _author = Uri.UnescapeDataString(HttpUtility.HtmlDecode(_author));
                 _authorYomi = _author;
 
                 // When nothing matches, Groups[1] is empty and the URL is just ".txt.utf8", so the

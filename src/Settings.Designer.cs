@@ -311,6 +311,12 @@ namespace WindowsFormsApplication1 {
         public static void copySettings(Settings destSettings, Settings srcSettings)
         {
             destSettings._sameThumbnailFilename = srcSettings._sameThumbnailFilename;
+            destSettings._fontColor = srcSettings._fontColor;
+            destSettings._bkColor = srcSettings._bkColor;
+            destSettings._width = srcSettings._width;
+            destSettings._height = srcSettings._height;
+            destSettings._fontName = srcSettings._fontName;
+            destSettings._fontSize = srcSettings._fontSize;
             destSettings._noProxy = srcSettings._noProxy;
             destSettings._IEProxy = srcSettings._IEProxy;
             destSettings._settingsProxy = srcSettings._settingsProxy;

@@ -169,6 +169,7 @@ namespace WindowsFormsApplication1
                         NotifyAddContentForm notifyAddContentForm = new NotifyAddContentForm( _title, _author );
 
                         notifyAddContentForm.ShowDialog();
+                        notifyAddContentForm.Dispose();
 
                         // カーソルを戻しておく
                         this.Cursor = Cursors.Default;
