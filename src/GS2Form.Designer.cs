@@ -64,7 +64,7 @@ namespace WindowsFormsApplication1
             this._comboBoxSeries = new System.Windows.Forms.ComboBox();
             this._groupBoxContents = new System.Windows.Forms.GroupBox();
             this.label8 = new System.Windows.Forms.Label();
-            this._buttonGuessAuthro = new System.Windows.Forms.Button();
+            this._buttonGuessAuthor = new System.Windows.Forms.Button();
             this._buttonGuessTitle = new System.Windows.Forms.Button();
             this._buttonAddNewAuthor = new System.Windows.Forms.Button();
             this._buttonMakeNewSeries = new System.Windows.Forms.Button();
@@ -533,7 +533,7 @@ namespace WindowsFormsApplication1
             this._groupBoxContents.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
             this._groupBoxContents.Controls.Add(this.label8);
-            this._groupBoxContents.Controls.Add(this._buttonGuessAuthro);
+            this._groupBoxContents.Controls.Add(this._buttonGuessAuthor);
             this._groupBoxContents.Controls.Add(this._buttonGuessTitle);
             this._groupBoxContents.Controls.Add(this._buttonAddNewAuthor);
             this._groupBoxContents.Controls.Add(this._buttonMakeNewSeries);
@@ -576,16 +576,16 @@ namespace WindowsFormsApplication1
             this.label8.TabIndex = 36;
             this.label8.Text = "選択肢";
             // 
-            // _buttonGuessAuthro
+            // _buttonGuessAuthor
             // 
-            this._buttonGuessAuthro.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this._buttonGuessAuthro.Location = new System.Drawing.Point(536, 205);
-            this._buttonGuessAuthro.Name = "_buttonGuessAuthro";
-            this._buttonGuessAuthro.Size = new System.Drawing.Size(95, 23);
-            this._buttonGuessAuthro.TabIndex = 35;
-            this._buttonGuessAuthro.Text = "推測...";
-            this._buttonGuessAuthro.UseVisualStyleBackColor = true;
-            this._buttonGuessAuthro.Click += new System.EventHandler(this._buttonGuessAuthro_Click);
+            this._buttonGuessAuthor.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this._buttonGuessAuthor.Location = new System.Drawing.Point(536, 205);
+            this._buttonGuessAuthor.Name = "_buttonGuessAuthor";
+            this._buttonGuessAuthor.Size = new System.Drawing.Size(95, 23);
+            this._buttonGuessAuthor.TabIndex = 35;
+            this._buttonGuessAuthor.Text = "推測...";
+            this._buttonGuessAuthor.UseVisualStyleBackColor = true;
+            this._buttonGuessAuthor.Click += new System.EventHandler(this._buttonGuessAuthor_Click);
             // 
             // _buttonGuessTitle
             // 
@@ -607,7 +607,7 @@ namespace WindowsFormsApplication1
             this._buttonAddNewAuthor.TabIndex = 33;
             this._buttonAddNewAuthor.Text = "選択肢を追加...";
             this._buttonAddNewAuthor.UseVisualStyleBackColor = true;
-            this._buttonAddNewAuthor.Click += new System.EventHandler(this._buttonAddNewAuthro_Click);
+            this._buttonAddNewAuthor.Click += new System.EventHandler(this._buttonAddNewAuthor_Click);
             // 
             // _buttonMakeNewSeries
             // 
@@ -1030,7 +1030,7 @@ namespace WindowsFormsApplication1
         private System.Windows.Forms.Button _buttonMakeNewSeries;
         private System.Windows.Forms.Button _buttonAddNewAuthor;
         private System.Windows.Forms.Button _buttonGuessTitle;
-        private System.Windows.Forms.Button _buttonGuessAuthro;
+        private System.Windows.Forms.Button _buttonGuessAuthor;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem設定;
         private System.Windows.Forms.NotifyIcon notifyIcon;

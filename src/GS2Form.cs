@@ -940,7 +940,7 @@ namespace WindowsFormsApplication1
                 _toolStripMenuItemFindTitleAuthor.Enabled = true;
                 pDFからサムネール画像を作成PToolStripMenuItem.Enabled = false;
                 _buttonMakeThumbFromPDF.Enabled = false;
-                _buttonGuessAuthro.Enabled = true;
+                _buttonGuessAuthor.Enabled = true;
                 _buttonGuessTitle.Enabled = true;
             }
             else if (mimeType == "application/pdf")
@@ -948,7 +948,7 @@ namespace WindowsFormsApplication1
                 _toolStripMenuItemFindTitleAuthor.Enabled = false;
                 pDFからサムネール画像を作成PToolStripMenuItem.Enabled = true;
                 _buttonMakeThumbFromPDF.Enabled = true;
-                _buttonGuessAuthro.Enabled = false;
+                _buttonGuessAuthor.Enabled = false;
                 _buttonGuessTitle.Enabled = false;
             }
             else
@@ -956,7 +956,7 @@ namespace WindowsFormsApplication1
                 _toolStripMenuItemFindTitleAuthor.Enabled = false;
                 pDFからサムネール画像を作成PToolStripMenuItem.Enabled = false;
                 _buttonMakeThumbFromPDF.Enabled = false;
-                _buttonGuessAuthro.Enabled = false;
+                _buttonGuessAuthor.Enabled = false;
                 _buttonGuessTitle.Enabled = false;
             }
 
@@ -2506,12 +2506,12 @@ namespace WindowsFormsApplication1
             addNewSeriesWithForm();
         }
 
-        private void _buttonGuessAuthro_Click(object sender, EventArgs e)
+        private void _buttonGuessAuthor_Click(object sender, EventArgs e)
         {
             guessTitleAuthor();
         }
 
-        private void _buttonAddNewAuthro_Click(object sender, EventArgs e)
+        private void _buttonAddNewAuthor_Click(object sender, EventArgs e)
         {
             addNewAuthorWithForm("", null);
         }
