@@ -1098,11 +1098,11 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// Each field is written separately, so update_date is stamped twice.
         /// </summary>
-        public void setTitleAndKana(int rowIndex, String title, String tatleKana)
+        public void setTitleAndKana(int rowIndex, String title, String titleKana)
         {
             _dataGridViewContents.Rows[rowIndex].Cells["title"].Value = title;
             updateDataGridViewContents(rowIndex, _dataGridViewContents.Rows[rowIndex].Cells["title"].ColumnIndex);
-            _dataGridViewContents.Rows[rowIndex].Cells["title_kana"].Value = tatleKana;
+            _dataGridViewContents.Rows[rowIndex].Cells["title_kana"].Value = titleKana;
             updateDataGridViewContents(rowIndex, _dataGridViewContents.Rows[rowIndex].Cells["title_kana"].ColumnIndex);
         }
 
@@ -1223,14 +1223,14 @@ namespace WindowsFormsApplication1
             }
 
             String authorsStr;
-            String sauthorKanasStr;
-            String sauthorRolesStr;
-            String sauthorSexsStr;
-            String sauthorIDsStr;
-            if (!_bookDB.autoUpdateAuthor(contentsId, out authorsStr, out sauthorKanasStr, out sauthorSexsStr, out sauthorRolesStr, out sauthorIDsStr))
+            String authorKanasStr;
+            String authorRolesStr;
+            String authorSexesStr;
+            String authorIDsStr;
+            if (!_bookDB.autoUpdateAuthor(contentsId, out authorsStr, out authorKanasStr, out authorSexesStr, out authorRolesStr, out authorIDsStr))
             {
                 MessageBox.Show("著者追加処理中にエラーが発生したため、アプリケーションを終了します。\r\nデータベースファイルは最後の保存操作後からは更新していません。", "ガラステ2 エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                sendErrorReport(_bookDB._errorMessage + "\r\nauthorsStr : " + authorsStr + "\r\nsauthorIDsStr : " + sauthorIDsStr, "");
+                sendErrorReport(_bookDB._errorMessage + "\r\nauthorsStr : " + authorsStr + "\r\nsauthorIDsStr : " + authorIDsStr, "");
                 setIsSaved(true);
                 Close();
                 return;
@@ -1239,13 +1239,13 @@ namespace WindowsFormsApplication1
             _textBoxAuthor.Text = authorsStr;
             _dataGridViewContents.CurrentRow.Cells["author"].Value = authorsStr;
             updateDataGridViewContents(_dataGridViewContents.CurrentRow.Index, _dataGridViewContents.CurrentRow.Cells["author"].ColumnIndex);
-            _dataGridViewContents.CurrentRow.Cells["author_kana"].Value = sauthorKanasStr;
+            _dataGridViewContents.CurrentRow.Cells["author_kana"].Value = authorKanasStr;
             updateDataGridViewContents(_dataGridViewContents.CurrentRow.Index, _dataGridViewContents.CurrentRow.Cells["author_kana"].ColumnIndex);
-            _dataGridViewContents.CurrentRow.Cells["author_sex"].Value = sauthorSexsStr;
+            _dataGridViewContents.CurrentRow.Cells["author_sex"].Value = authorSexesStr;
             updateDataGridViewContents(_dataGridViewContents.CurrentRow.Index, _dataGridViewContents.CurrentRow.Cells["author_sex"].ColumnIndex);
-            _dataGridViewContents.CurrentRow.Cells["author_role"].Value = sauthorRolesStr;
+            _dataGridViewContents.CurrentRow.Cells["author_role"].Value = authorRolesStr;
             updateDataGridViewContents(_dataGridViewContents.CurrentRow.Index, _dataGridViewContents.CurrentRow.Cells["author_role"].ColumnIndex);
-            _dataGridViewContents.CurrentRow.Cells["author_id"].Value = sauthorIDsStr;
+            _dataGridViewContents.CurrentRow.Cells["author_id"].Value = authorIDsStr;
             updateDataGridViewContents(_dataGridViewContents.CurrentRow.Index, _dataGridViewContents.CurrentRow.Cells["author_id"].ColumnIndex);
             setIsSaved(false);
         }
@@ -1297,30 +1297,30 @@ namespace WindowsFormsApplication1
                     return;
                 }
 
-                String seleteAuthor = _comboBoxAuthor.Text;
+                String deletedAuthor = _comboBoxAuthor.Text;
                 // Removes the name together with one neighbouring comma. From "A,B,C", removing
                 // "B" cuts ",B" to give "A,C", and removing "A" cuts "A," to give "B,C". A lone
                 // "A" becomes "". Replace removes every occurrence of that text.
                 int index = _textBoxAuthor.Text.IndexOf(_comboBoxAuthor.Text);
                 if (index != 0)
                 {
-                    seleteAuthor = "," + seleteAuthor;
+                    deletedAuthor = "," + deletedAuthor;
                 }
                 else if ((index + _comboBoxAuthor.Text.Length) != _textBoxAuthor.Text.Length)
                 {
-                    seleteAuthor = seleteAuthor + ",";
+                    deletedAuthor = deletedAuthor + ",";
                 }
-                _textBoxAuthor.Text = _textBoxAuthor.Text.Replace(seleteAuthor, "");
+                _textBoxAuthor.Text = _textBoxAuthor.Text.Replace(deletedAuthor, "");
 
                 String authorsStr;
-                String sauthorKanasStr;
-                String sauthorRolesStr;
-                String sauthorSexsStr;
-                String sauthorIDsStr;
-                if (!_bookDB.autoUpdateAuthor(contentsId, out authorsStr, out sauthorKanasStr, out sauthorSexsStr, out sauthorRolesStr, out sauthorIDsStr))
+                String authorKanasStr;
+                String authorRolesStr;
+                String authorSexesStr;
+                String authorIDsStr;
+                if (!_bookDB.autoUpdateAuthor(contentsId, out authorsStr, out authorKanasStr, out authorSexesStr, out authorRolesStr, out authorIDsStr))
                 {
                     MessageBox.Show("著者追加処理中にエラーが発生したため、アプリケーションを終了します。\r\nデータベースファイルは最後の保存操作後からは更新していません。", "ガラステ2 エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    sendErrorReport(_bookDB._errorMessage + "\r\nauthorsStr : " + authorsStr + "\r\nsauthorIDsStr : " + sauthorIDsStr, "");
+                    sendErrorReport(_bookDB._errorMessage + "\r\nauthorsStr : " + authorsStr + "\r\nsauthorIDsStr : " + authorIDsStr, "");
                     setIsSaved(true);
                     Close();
                     return;
@@ -1328,13 +1328,13 @@ namespace WindowsFormsApplication1
 
                 _dataGridViewContents.CurrentRow.Cells["author"].Value = authorsStr;
                 updateDataGridViewContents(_dataGridViewContents.CurrentRow.Index, _dataGridViewContents.CurrentRow.Cells["author"].ColumnIndex);
-                _dataGridViewContents.CurrentRow.Cells["author_kana"].Value = sauthorKanasStr;
+                _dataGridViewContents.CurrentRow.Cells["author_kana"].Value = authorKanasStr;
                 updateDataGridViewContents(_dataGridViewContents.CurrentRow.Index, _dataGridViewContents.CurrentRow.Cells["author_kana"].ColumnIndex);
-                _dataGridViewContents.CurrentRow.Cells["author_sex"].Value = sauthorSexsStr;
+                _dataGridViewContents.CurrentRow.Cells["author_sex"].Value = authorSexesStr;
                 updateDataGridViewContents(_dataGridViewContents.CurrentRow.Index, _dataGridViewContents.CurrentRow.Cells["author_sex"].ColumnIndex);
-                _dataGridViewContents.CurrentRow.Cells["author_role"].Value = sauthorRolesStr;
+                _dataGridViewContents.CurrentRow.Cells["author_role"].Value = authorRolesStr;
                 updateDataGridViewContents(_dataGridViewContents.CurrentRow.Index, _dataGridViewContents.CurrentRow.Cells["author_role"].ColumnIndex);
-                _dataGridViewContents.CurrentRow.Cells["author_id"].Value = sauthorIDsStr;
+                _dataGridViewContents.CurrentRow.Cells["author_id"].Value = authorIDsStr;
                 updateDataGridViewContents(_dataGridViewContents.CurrentRow.Index, _dataGridViewContents.CurrentRow.Cells["author_id"].ColumnIndex);
                 setIsSaved(false);
             }
@@ -1657,10 +1657,10 @@ namespace WindowsFormsApplication1
             {
                 // A fixed source folder prefix is cut from the file names in the trace.
                 stackTrace = System.Environment.StackTrace.Replace("C:\\home\\galast2\\GalaSt2\\GalaSt2\\", "");
-                char[] sepalator = { '\r', '\n' };
+                char[] separator = { '\r', '\n' };
                 // Splitting on both '\r' and '\n' leaves an empty entry after each line, so
                 // lines[2k] is the k-th line.
-                String[] lines = stackTrace.Split(sepalator);
+                String[] lines = stackTrace.Split(separator);
                 // lines[6] is the fourth frame. After the two Environment frames and this method
                 // itself comes its caller, and at most two more callers follow.
                 detailBuilder.Append(lines[6]);
@@ -1674,8 +1674,8 @@ namespace WindowsFormsApplication1
                 detailBuilder.Append(stackTrace.Replace("C:\\home\\galast2\\GalaSt2\\GalaSt2\\", ""));
                 if (detailBuilder.ToString().Contains('\n'))
                 {
-                    char[] sepalator = { '\r', '\n' };
-                    string[] lines = detailBuilder.ToString().Split(sepalator);
+                    char[] separator = { '\r', '\n' };
+                    string[] lines = detailBuilder.ToString().Split(separator);
                     detailBuilder.Clear();
                     detailBuilder.Append(lines[0]);
                     int upperBound = 6;
@@ -2455,15 +2455,15 @@ namespace WindowsFormsApplication1
                         newWidth = 200;
                         newHeight = 200 * image.Height / image.Width;
                     }
-                    Image resize_Image = new Bitmap(image, newWidth, newHeight);
-                    PdfThumbnailForm pdfThumbnailForm = new PdfThumbnailForm(resize_Image);
+                    Image resizedImage = new Bitmap(image, newWidth, newHeight);
+                    PdfThumbnailForm pdfThumbnailForm = new PdfThumbnailForm(resizedImage);
                     DialogResult dr = pdfThumbnailForm.ShowDialog();
                     this.Cursor = cursor;
 
                     if (dr == DialogResult.OK)
                     {
                         // Written only on OK. Cancel leaves the cover unchanged.
-                        resize_Image.Save(thumbnailPath.Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
+                        resizedImage.Save(thumbnailPath.Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
                         changeThumbnail(thumbnailPath);
                     }
                 }

@@ -21,7 +21,7 @@ namespace WindowsFormsApplication1 {
             // Together with the extension below, this tells the base form which navigations count
             // as book-text downloads.
             _checkNavigatingUrl = "http://www.gutenberg.org/ebooks/";
-            _checkNavigatingExtention = ".txt.utf8";
+            _checkNavigatingExtension = ".txt.utf8";
         }
 
         /// <summary>
@@ -47,12 +47,12 @@ namespace WindowsFormsApplication1 {
 
             // This uses the _downloadFilePath field, not the parameter. A return of -1 means the
             // add failed, so the title and author are not applied.
-            int volNum = _GS2Form.addContentFile(_downloadFilePath);
-            if (volNum == -1) {
+            int index = _GS2Form.addContentFile(_downloadFilePath);
+            if (index == -1) {
                 this.Cursor = Cursors.Default;
                 return;
             }
-            _GS2Form.setTitleAndKana(volNum, _title, _titleYomi);
+            _GS2Form.setTitleAndKana(index, _title, _titleYomi);
 
             if (_author != "") {
                 _GS2Form.addExistOrNewAuthor(_author, _authorYomi);

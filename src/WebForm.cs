@@ -40,7 +40,7 @@ namespace WindowsFormsApplication1
 
         // navigate時にチェックするURL
         protected string _checkNavigatingUrl = "http://www.aozora.gr.jp/cards/";
-        protected string _checkNavigatingExtention = ".zip";
+        protected string _checkNavigatingExtension = ".zip";
 
 
         //
@@ -188,7 +188,7 @@ namespace WindowsFormsApplication1
             if ( e.Url.ToString().Contains( _checkNavigatingUrl ) || e.Url.ToString() == _downloadFileUrl )
             {
                 // .zipファイルのみ特殊処理を行う
-                if ( e.Url.ToString().EndsWith( _checkNavigatingExtention ) )
+                if ( e.Url.ToString().EndsWith( _checkNavigatingExtension ) )
                 {
 
                     // ブラウザでの移動はキャンセル
