@@ -1633,7 +1633,6 @@ namespace WindowsFormsApplication1
             if (findAuthor(authorName, out rowIndex) != "")
             {
                 _comboBoxAuthor.SelectedIndex = rowIndex + 1;
-                String addAuthorCandidate = _comboBoxAuthor.SelectedText;
                 addComboboxAuthor();
                 return;
             }
@@ -1643,7 +1642,6 @@ namespace WindowsFormsApplication1
             // current sort.
             findAuthor(authorName, out rowIndex);
             _comboBoxAuthor.SelectedIndex = rowIndex + 1;
-            String addAuthor = _comboBoxAuthor.SelectedText;
             addComboboxAuthor();
         }
 
@@ -1734,7 +1732,6 @@ namespace WindowsFormsApplication1
                     if (findAuthor(findTitleAuthorForm._textBoxFTAAuthor.Text, out rowIndex) != "")
                     {
                         _comboBoxAuthor.SelectedIndex = rowIndex + 1;
-                        String addAuthorCandidate = _comboBoxAuthor.SelectedText;
                         addComboboxAuthor();
                         return;
                     }
@@ -1744,7 +1741,6 @@ namespace WindowsFormsApplication1
                     }
                     findAuthor(findTitleAuthorForm._textBoxFTAAuthor.Text, out rowIndex);
                     _comboBoxAuthor.SelectedIndex = rowIndex + 1;
-                    String addAuthor = _comboBoxAuthor.SelectedText;
                     addComboboxAuthor();
                 }
             }
@@ -2560,14 +2556,12 @@ namespace WindowsFormsApplication1
         /// </summary>
         private String getDriveString(Message message)
         {
-            char driveLetter = (char)0;
-
             DEV_BROADCAST_VOLUME BCVol = (DEV_BROADCAST_VOLUME)Marshal.PtrToStructure(message.LParam, typeof(DEV_BROADCAST_VOLUME));
             if (BCVol.dbcv_devicetype == ((uint)DBT_DEVTP.DBT_DEVTYP_VOLUME))
             {
                 //ビット位置から、ドライブレター割り出し (bit0=A, bit1=B...)
                 int iOffset = (int)logbase(BCVol.dbcv_unitmask, 2);
-                driveLetter = (char)((int)'A' + iOffset);
+                char driveLetter = (char)('A' + iOffset);
                 return driveLetter.ToString() + ":";
             }
             return "";

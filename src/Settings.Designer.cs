@@ -76,7 +76,7 @@ namespace WindowsFormsApplication1 {
                 return ((bool)(this["_noProxy"]));
             }
             set {
-                this["_noProxy"] = (bool)value;
+                this["_noProxy"] = value;
             }
         }
         
@@ -304,7 +304,7 @@ namespace WindowsFormsApplication1 {
             }
             if (this["_selectedTabIndex"] == null)
             {
-            	this._selectedTabIndex = (int)0;
+            	this._selectedTabIndex = 0;
             }
         }
 
